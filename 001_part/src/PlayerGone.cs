@@ -1,0 +1,115 @@
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityEngine.UI;
+
+[System.Serializable]
+public class PlayerGone : MonoBehaviour {
+
+	public int ad;
+
+	public float xPosWhileGone;
+
+	public float yMinPos;
+
+	public GameObject SuperpowerBar;
+
+	public GameObject UnderBar;
+
+	public GameObject PopupMenu;
+
+	public GameObject Header;
+
+	public int RecordMeters;
+
+	public GameObject Player_stats;
+
+	public GameObject GameMusic;
+
+	public GameObject GameOverSound;
+
+	public GameObject StartPos;
+
+	public int MaxAch;
+
+	public int Achieved;
+
+	public float AchPercentage;
+
+	public float UpgPercentage;
+
+	public int i;
+
+	public PlayerGone()
+	{
+		xPosWhileGone = 100;
+	}
+
+	public virtual void Start ()
+	{
+		SuperpowerBar = GameObject.Find("SuperpowerBar");
+		UnderBar = GameObject.Find("UnderBar");
+		PopupMenu = GameObject.Find("POPUP WINDOW");
+		Header = GameObject.Find("Header");
+		Player_stats = GameObject.Find("Player_stats");
+		GameMusic = GameObject.Find("GameMusic");
+		GameOverSound = GameObject.Find("GameOverSound");
+		StartPos = GameObject.Find("Start");
+	}
+
+	public virtual void SwitchHeaderMenu ()
+	{
+		// Recording stops only when the popup is not yet on the camera, so repeat calls do not
+		// stop it twice.
+		if(PopupMenu.transform.position.x != Camera.main.transform.position.x) GameObject.Find("Everyplay").GetComponent("RecordingRemote").SendMessage("StopRecording");
+		float trans = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.x;
+		Vector3 _PopupMenu_transform_position_T26 = PopupMenu.transform.position;
+		float _PopupMenu_transform_position_T26_x_27;
+		Vector3 _PopupMenu_transform_position_T26_2 = _PopupMenu_transform_position_T26;
+		_PopupMenu_transform_position_T26_2.x = _PopupMenu_transform_position_T26_x_27 = trans;
+		PopupMenu.transform.position = _PopupMenu_transform_position_T26_2;
+		float trans2 = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.y;
+		Vector3 _PopupMenu_transform_position_T33 = PopupMenu.transform.position;
+		float _PopupMenu_transform_position_T33_y_34;
+		Vector3 _PopupMenu_transform_position_T33_2 = _PopupMenu_transform_position_T33;
+		_PopupMenu_transform_position_T33_2.y = _PopupMenu_transform_position_T33_y_34 = trans2;
+		PopupMenu.transform.position = _PopupMenu_transform_position_T33_2;
+		// Header goes to the off-screen x = 25 while the popup is shown.
+		int trans3 = 25;
+		Vector3 _Header_transform_position_T44 = Header.transform.position;
+		float _Header_transform_position_T44_x_45;
+		Vector3 _Header_transform_position_T44_2 = _Header_transform_position_T44;
+		_Header_transform_position_T44_2.x = _Header_transform_position_T44_x_45 = trans3;
+		Header.transform.position = _Header_transform_position_T44_2;
+	}
+
+	public virtual void UpdateMetersRecord ()
+	{
+		float Meters = ((MenuManager)GameObject.Find("Header").GetComponent(typeof(MenuManager))).MaxMeters;
+		RecordMeters = PlayerPrefs.GetInt("RecordMeters");
+		// Only a strictly higher distance replaces the stored record; MaxMeters is truncated to
+		// int when saved.
+		if(!(Meters <= RecordMeters))
+		{
+			PlayerPrefs.SetInt("RecordMeters", (int)Meters);
+			((Text)GameObject.Find("RecordMeters").GetComponent(typeof(Text))).text = "This is your new record!!";
+		}
+ else ((Text)GameObject.Find("RecordMeters").GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition("Your record is ", RecordMeters.ToString()), " m.");
+	}
+
+	public virtual void PlayerStats ()
+	{
+		Achieved = 0;
+		MaxAch = PlayerPrefs.GetInt("MaxAch");
+		// Achievements are counted from keys Ach_1 to Ach_MaxAch; an id that was never set does
+		// not count.
+		for(i = 1; i <= MaxAch; i++)
+		if(PlayerPrefs.HasKey(RuntimeServices.op_Addition("Ach_", i.ToString()))) Achieved++;
+		// With MaxAch at 0 this divides by zero; with 40 set at startup, 10 achieved gives 25%.
+		AchPercentage = Mathf.Round(Achieved * 1f / MaxAch * 100);
+		// Each power-up starts at 4, so 16 is the base and 24 the upgrades possible; totals of 28
+		// give 50%.
+		UpgPercentage = (PlayerPrefs.GetInt("Freeze") + PlayerPrefs.GetInt("Shield") + PlayerPrefs.GetInt("Smash") + PlayerPrefs.GetInt("Hog") - 16) * 1f / 24 * 100;
+		UpgPercentage = Mathf.Round(UpgPercentage);
+		((Text)Player_stats.GetComponent(typeof(Text))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(UpgPercentage.ToString(), "% Upgraded"), "\n"), AchPercentage.ToString()), "% Achievements completed");
+	}
+}

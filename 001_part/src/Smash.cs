@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class Smash : MonoBehaviour
+{
+
+    public virtual void OnTriggerEnter2D(Collider2D coll)
+    {
+        // "PlayerShield" is accepted too, so a shielded player can still collect this pickup.
+        if (coll.gameObject.tag == "Player" || coll.gameObject.tag == "PlayerShield")
+        {
+            Destroy(gameObject);
+            ((SuperpowerManager)GameObject.Find("Player").GetComponent(typeof(SuperpowerManager))).SetSmash();
+        }
+    
+    }
+
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class IAPLink : MonoBehaviour {
+
+	void OnMouseUpAsButton(){
+		IAPManager.previousScene = Application.loadedLevelName;
+		Application.LoadLevel("InAppPurchases");
+    }
+		
+}
