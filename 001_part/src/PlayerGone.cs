@@ -56,6 +56,46 @@ public class PlayerGone : MonoBehaviour {
 		StartPos = GameObject.Find("Start");
 	}
 
+	public virtual void Update ()
+	{
+		// ad is 1 while caught (Tnt, WallOfDeath); the first such frame, the player is not yet
+		// parked at xPosWhileGone, so the game-over work runs once for each death.
+		if(ad == 1)
+		{
+			if(this.transform.position.x != xPosWhileGone)
+			{
+				yMinPos = this.transform.position.y;
+				GameMusic.GetComponent<AudioSource>().Stop();
+				GameOverSound.GetComponent<AudioSource>().Play();
+				UpdateMetersRecord();
+				PlayerStats();
+			}
+			SwitchHeaderMenu();
+			this.transform.position = new Vector3(xPosWhileGone, yMinPos, 0);
+			GetComponent<Rigidbody2D>().velocity = new Vector2(0, 0);
+		}
+		// ad is 2 after a paid revival (BackToLife, HogToLife): play on from where the player fell.
+		if(ad == 2)
+		{
+			this.transform.position = new Vector3(0, yMinPos, 0);
+			GetComponent<Rigidbody2D>().velocity = new Vector2(0, 0);
+			// x = 25 is where MenuManager expects the popup outside a game over.
+			Vector3 popupPosition = PopupMenu.transform.position;
+			popupPosition.x = 25;
+			PopupMenu.transform.position = popupPosition;
+			Vector3 headerPosition = Header.transform.position;
+			headerPosition.x = 0;
+			Header.transform.position = headerPosition;
+			GameMusic.GetComponent<AudioSource>().Play();
+			// The chasing wall restarts 87 above the player, the largest gap it keeps itself.
+			GameObject wall = GameObject.Find("WallOfDeath");
+			Vector3 wallPosition = wall.transform.position;
+			wallPosition.y = yMinPos + 87;
+			wall.transform.position = wallPosition;
+			ad = 0;
+		}
+	}
+
 	public virtual void SwitchHeaderMenu ()
 	{
 		// Recording stops only when the popup is not yet on the camera, so repeat calls do not

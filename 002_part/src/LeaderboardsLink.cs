@@ -36,7 +36,7 @@ public class LeaderboardsLink : MonoBehaviour {
                 mStatusText = "Welcome " + Social.localUser.userName + ". Your token is " 
 				 	+ PlayGamesPlatform.Instance.GetToken();
                 
-                Social.ReportScore(PlayerPrefs.GetInt("RecordMeters"), "YOUR_LEADERBOARD_ID", OnScorePosted);
+                Social.ReportScore(PlayerPrefs.GetInt("RecordMeters"), GPGConstantsContainer.leaderboard_drop_records, OnScorePosted);
 
             } else {
                 mStatusText = "Failed to authenticate.";

@@ -12,6 +12,13 @@ public class VideoRewardLink : MonoBehaviour {
         Chartboost.didFailToLoadRewardedVideo += OnFailedToLoadVideo;
     }
 
+    // The events are static: a button left from an earlier game would pay each video again.
+    void OnDisable()
+    {
+        Chartboost.didCompleteRewardedVideo -= OnVideoWatched;
+        Chartboost.didFailToLoadRewardedVideo -= OnFailedToLoadVideo;
+    }
+
     string errorMessage;
     bool hasError;
 
