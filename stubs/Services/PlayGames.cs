@@ -11,7 +11,7 @@ namespace GooglePlayGames
 	{
 		readonly Dictionary<string, long> best = new Dictionary<string, long>();
 
-		public static PlayGamesPlatform Instance { get; } = new PlayGamesPlatform();
+		public static PlayGamesPlatform Instance { get; private set; } = new PlayGamesPlatform();
 
 		public static void Activate() => Social.Active = Instance;
 
@@ -35,6 +35,8 @@ namespace GooglePlayGames
 		}
 
 		public long BestScore(string board) => best.TryGetValue(board, out long score) ? score : 0;
+
+		internal static void Reset() => Instance = new PlayGamesPlatform();
 
 		public void ShowLeaderboardUI()
 		{

@@ -49,6 +49,7 @@ namespace UnityEngine
 			ChartboostSDK.Chartboost.Reset();
 			SmartIAPAgent.Reset();
 			Everyplay.Reset();
+			GooglePlayGames.PlayGamesPlatform.Reset();
 		}
 
 		public static void LoadLevel(int index)
@@ -119,9 +120,12 @@ namespace UnityEngine
 				Load();
 		}
 
-		/// <summary>Sends a message from the host: no error where nothing receives it.</summary>
-		public static bool Send(GameObject go, string methodName, object value = null) =>
-			Send(go, methodName, value == null ? null : new[] { value }, false);
+		/// <summary>Sends input or a contact from the host, after the Start of new scripts as in the engine; no error where nothing receives it.</summary>
+		public static bool Send(GameObject go, string methodName, object value = null)
+		{
+			StartPending();
+			return Send(go, methodName, value == null ? null : new[] { value }, false);
+		}
 
 		/// <summary>The key is down for the next frame.</summary>
 		public static void PressKey(string key) => Input.keyDown = key;
