@@ -16,11 +16,10 @@ public static class Host
 		Frame();
 	}
 
+	/// <summary>One frame; a level loaded at its end also runs its first frame.</summary>
 	public static void Frame()
 	{
-		string before = Application.loadedLevelName;
-		Engine.Step();
-		if (Application.loadedLevelName != before)
+		for (bool loaded = Engine.Step(); loaded; loaded = Engine.Step())
 			Console.WriteLine("== Level " + Application.loadedLevelName);
 	}
 

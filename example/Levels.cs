@@ -47,17 +47,13 @@ public static class Levels
 	{
 		GameObject camera = MainCamera();
 		camera.AddComponent<PlayerPrefsManager>();
-		camera.AddComponent<MainMenuManager>();
 		camera.AddComponent<MainMenuMusic>();
 		camera.AddComponent<ChartboostInvoker>();
 		camera.AddComponent<BackButtonQuit>();
-		GameObject header = Make("Header");
-		Label("CoinsDisplay", header);
-		Label("MetersDisplay", header);
-		Button<OptionsLink>("Options");
-		Corners(camera, out GameObject header1, out GameObject options1);
-		Button<LeaderboardsLink>("Leaderboard", header1);
-		Button<IAPLink>("Shop", options1);
+		Label("MetersDisplay", MenuScreen(camera));
+		camera.AddComponent<PositionHeader>();
+		Button<LeaderboardsLink>("Leaderboard", Make("Header 1"));
+		Button<IAPLink>("Shop", Make("Options 1"));
 		Make("black").AddComponent<Animator>();
 		GameObject player = Make("Player");
 		player.AddComponent<Animator>();
@@ -215,8 +211,8 @@ public static class Levels
 
 	static void Options()
 	{
-		Corners(MainCamera(), out _, out GameObject options1);
-		Button<MainMenuLink>("Back", options1);
+		MenuScreen(MainCamera());
+		Button<MainMenuLink>("Back");
 		Button<ToggleMusic>("MUSIC").gameObject.AddComponent<Text>();
 		Button<ToggleSound>("SOUNDS").gameObject.AddComponent<Text>();
 	}
@@ -224,10 +220,9 @@ public static class Levels
 	static void Upgrades()
 	{
 		GameObject camera = MainCamera();
-		Corners(camera, out GameObject header1, out GameObject options1);
-		Label("CoinsDisplay", header1);
-		Button<MainMenuLink>("Back", options1);
-		Button<IAPLink>("Shop", options1);
+		MenuScreen(camera);
+		Button<MainMenuLink>("Back");
+		Button<IAPLink>("Shop");
 		Upgrade<Upgrade_freeze>("Freeze");
 		Upgrade<Upgrade_shield>("Shield");
 		Upgrade<Upgrade_smash>("Smash");
@@ -245,9 +240,9 @@ public static class Levels
 	static void Achievements()
 	{
 		GameObject camera = MainCamera();
-		Corners(camera, out GameObject header1, out GameObject options1);
-		Button<MainMenuLink>("Back", options1);
-		Label("AchPercentage", header1).AddComponent<GetAchievementsPerc>();
+		MenuScreen(camera);
+		Button<MainMenuLink>("Back");
+		Label("AchPercentage").AddComponent<GetAchievementsPerc>();
 		Pan pan = camera.AddComponent<Pan>();
 		pan.End = Make("End", null, 0, 3);
 		pan.Begin = Make("Begin", null, 0, -122);
@@ -261,9 +256,8 @@ public static class Levels
 
 	static void InAppPurchases()
 	{
-		Corners(MainCamera(), out GameObject header1, out GameObject options1);
-		Label("CoinsDisplay", header1);
-		Button<IAPExitLink>("Back", options1);
+		MenuScreen(MainCamera());
+		Button<IAPExitLink>("Back");
 		foreach (int qty in IAPManager.amountToSKU.Keys)
 			Button<OnPurchaseButtonPressed>("Buy " + qty).qty = qty;
 	}
@@ -278,13 +272,15 @@ public static class Levels
 		return camera;
 	}
 
-	/// <summary>The menu screens' corner rows, which PositionHeader pins.</summary>
-	static void Corners(GameObject camera, out GameObject header1, out GameObject options1)
+	/// <summary>The menu screens' header with the coins, pinned to the top-left corner, and the options link to the top-right.</summary>
+	static GameObject MenuScreen(GameObject camera)
 	{
 		camera.AddComponent<FixedWidth>();
-		camera.AddComponent<PositionHeader>();
-		header1 = Make("Header 1");
-		options1 = Make("Options 1");
+		camera.AddComponent<MainMenuManager>();
+		GameObject header = Make("Header");
+		Label("CoinsDisplay", header);
+		Button<OptionsLink>("Options");
+		return header;
 	}
 
 	static GameObject Make(string name, GameObject parent = null, float x = 0, float y = 0)

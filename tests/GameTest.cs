@@ -10,8 +10,8 @@ using Xunit;
 
 /// <summary>
 /// Each test starts the game afresh through the example's levels, as the player would: the
-/// engine stand-in and the scripts' own statics are reset, the first level loads, and what the
-/// scripts print is kept in Output. No script may log an error.
+/// engine stand-in and the scripts' own statics are reset before the first level loads, and what
+/// the scripts print is kept in Output. No script may log an error.
 /// </summary>
 public abstract class GameTest : IDisposable
 {
@@ -28,7 +28,6 @@ public abstract class GameTest : IDisposable
 		typeof(SmartIAPListener).GetField("_instanceFound", Private).SetValue(null, false);
 		typeof(ChartboostInvoker).GetField("count", Private).SetValue(null, 0);
 		UnityEngine.Random.InitState(7);
-		Host.Start();
 	}
 
 	public void Dispose()
@@ -37,9 +36,10 @@ public abstract class GameTest : IDisposable
 		Assert.Empty(Engine.Errors);
 	}
 
-	/// <summary>Past the splash to the menu, then to the level as the scripts load one.</summary>
+	/// <summary>From the launch past the splash to the menu, then to the level as the scripts load one.</summary>
 	protected static void Open(string level)
 	{
+		Host.Start();
 		Host.Wait(3);
 		Assert.Equal("Menu", Application.loadedLevelName);
 		if (level != "Menu")
@@ -49,7 +49,6 @@ public abstract class GameTest : IDisposable
 	protected static void Load(string level)
 	{
 		Application.LoadLevel(level);
-		Host.Frame();
 		Host.Frame();
 	}
 

@@ -8,6 +8,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void Launch_SetsDefaultsKeepsTheServicesAndOpensTheMenuAfterTheSplash()
 	{
+		Host.Start();
 		Host.Wait(2.4f);
 		Assert.Equal("Splash", Application.loadedLevelName);
 		Host.Wait(0.2f);

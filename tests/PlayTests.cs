@@ -259,7 +259,7 @@ public class PlayTests : GameTest
 	[Fact]
 	public void FullscreenAd_IsRefreshedTheGameBeforeAndShownEveryFifthGameAfterFifteen()
 	{
-		Host.Wait(3);
+		Open("Menu");
 		int loads = Printed("HandleInterstitialLoaded event received.");
 		PlayerPrefs.SetInt("GamesPlayed", 14);
 		Load("Play");

@@ -75,8 +75,8 @@ namespace UnityEngine
 			return root;
 		}
 
-		/// <summary>One frame: Start, FixedUpdate, Update, coroutines and invokes, then destroys and a level load.</summary>
-		public static void Step()
+		/// <summary>One frame: Start, FixedUpdate, Update, coroutines and invokes, then destroys and a level load; true when a level loaded.</summary>
+		public static bool Step()
 		{
 			StartPending();
 			Time.deltaTime = Time.timeScale / 60f;
@@ -116,8 +116,10 @@ namespace UnityEngine
 			foreach (GameObject go in doomed.ToList())
 				DestroyNow(go);
 			doomed.Clear();
-			if (pendingLevel >= 0)
-				Load();
+			if (pendingLevel < 0)
+				return false;
+			Load();
+			return true;
 		}
 
 		/// <summary>Sends input or a contact from the host, after the Start of new scripts as in the engine; no error where nothing receives it.</summary>
