@@ -12,7 +12,7 @@ public static class Host
 	public static void Start()
 	{
 		Levels.Register();
-		Engine.LoadLevel(0);
+		Application.LoadLevel(0);
 		Frame();
 	}
 

@@ -264,7 +264,7 @@ public static class Levels
 
 	static GameObject MainCamera()
 	{
-		GameObject camera = Make("Main Camera", null, 0, 0);
+		GameObject camera = Make("Main Camera");
 		camera.tag = "MainCamera";
 		camera.transform.position = new Vector3(0, 0, -10);
 		camera.AddComponent<Camera>();

@@ -1,6 +1,6 @@
 // Stand-in for the engine's player loop: a plain host that runs the scripts' life cycle, messages,
 // coroutines, invokes, destroys and level loads. It is not the engine; the host program drives it
-// through AddLevel, Step, Send, Prefab and the input calls below.
+// through AddLevel, Step, Send, Prefab and the input calls below, and a test through Reset.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,7 +14,7 @@ namespace UnityEngine
 		class Routine { public MonoBehaviour owner; public IEnumerator body; public int frame; public double until; }
 		class Timer { public MonoBehaviour owner; public string method; public double at; public float rate; }
 
-		const BindingFlags Methods = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 		const double Epsilon = 1e-4;
 		static readonly List<GameObject> scene = new List<GameObject>();
 		static readonly List<(string name, Action build)> levels = new List<(string, Action)>();
@@ -52,7 +52,7 @@ namespace UnityEngine
 			GooglePlayGames.PlayGamesPlatform.Reset();
 		}
 
-		public static void LoadLevel(int index)
+		internal static void LoadLevel(int index)
 		{
 			if (index < 0 || index >= levels.Count)
 			{
@@ -199,7 +199,7 @@ namespace UnityEngine
 			clone.transform.rotation = rotation;
 			foreach (Component component in copies.Values.OfType<Component>())
 				for (Type type = component.GetType(); type.Assembly != typeof(Engine).Assembly; type = type.BaseType)
-					foreach (FieldInfo field in type.GetFields(Methods | BindingFlags.DeclaredOnly))
+					foreach (FieldInfo field in type.GetFields(Members | BindingFlags.DeclaredOnly))
 						if (field.GetValue(component) is Object value && copies.TryGetValue(value, out Object copy))
 							field.SetValue(component, copy);
 			WakeBatch(outer);
@@ -235,7 +235,7 @@ namespace UnityEngine
 			{
 				for (Type type = script.GetType(); method == null && type != typeof(MonoBehaviour); type = type.BaseType)
 				{
-					MethodInfo[] named = type.GetMethods(Methods | BindingFlags.DeclaredOnly).Where(m => m.Name == methodName).ToArray();
+					MethodInfo[] named = type.GetMethods(Members | BindingFlags.DeclaredOnly).Where(m => m.Name == methodName).ToArray();
 					method = named.FirstOrDefault(m => m.GetParameters().Length == count) ?? named.FirstOrDefault(m => m.GetParameters().Length == 0);
 				}
 				methods[key] = method;

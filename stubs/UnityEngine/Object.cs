@@ -48,7 +48,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get; }
-		public bool activeSelf => active;
 		public bool activeInHierarchy => active && (transform.parent is null || transform.parent.gameObject.activeInHierarchy);
 
 		public T AddComponent<T>() where T : Component, new() => (T)Add(new T());
