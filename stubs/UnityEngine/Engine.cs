@@ -87,7 +87,7 @@ namespace UnityEngine
 			{
 				foreach (MonoBehaviour script in Live())
 					Call(script, "FixedUpdate");
-				foreach (Rigidbody2D body in scene.ToList().Where(go => go.activeInHierarchy).SelectMany(go => go.components.OfType<Rigidbody2D>()))
+				foreach (Rigidbody2D body in Active<Rigidbody2D>())
 					body.Step(Time.deltaTime);
 			}
 			foreach (MonoBehaviour script in Live())
@@ -272,15 +272,17 @@ namespace UnityEngine
 			return true;
 		}
 
+		/// <summary>The components of that type on active objects, as they stand now.</summary>
+		static IEnumerable<T> Active<T>() =>
+			scene.ToList().Where(go => go.activeInHierarchy).SelectMany(go => go.components.OfType<T>().ToList());
+
 		static IEnumerable<MonoBehaviour> Live() =>
-			scene.ToList().Where(go => go.activeInHierarchy).SelectMany(go => go.components.OfType<MonoBehaviour>().ToList())
-				.Where(script => script.enabled && script.started && !script.destroyed);
+			Active<MonoBehaviour>().Where(script => script.enabled && script.started && !script.destroyed);
 
 		static void StartPending()
 		{
 			List<MonoBehaviour> fresh;
-			while ((fresh = scene.ToList().Where(go => go.activeInHierarchy).SelectMany(go => go.components.OfType<MonoBehaviour>())
-				.Where(script => script.awoken && script.enabled && !script.started && !script.destroyed).ToList()).Count > 0)
+			while ((fresh = Active<MonoBehaviour>().Where(script => script.awoken && script.enabled && !script.started && !script.destroyed).ToList()).Count > 0)
 				foreach (MonoBehaviour script in fresh)
 				{
 					script.started = true;
