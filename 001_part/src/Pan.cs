@@ -16,7 +16,7 @@ public class Pan : MonoBehaviour {
 		mouseSensitivity = 1;
 	}
 
-	public virtual void FixedUpdate ()
+	public virtual void Update ()
 	{
 		Vector3 delta;
 		// Keeps the camera between Begin and End, inset 3.3 / aspect at each end so the view stays
