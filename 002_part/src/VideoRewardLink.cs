@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 public class VideoRewardLink : MonoBehaviour {
 
-	void Awake()
+	void OnEnable()
     {
         Chartboost.didCompleteRewardedVideo -= OnVideoWatched;
         Chartboost.didCompleteRewardedVideo += OnVideoWatched;
@@ -12,7 +12,8 @@ public class VideoRewardLink : MonoBehaviour {
         Chartboost.didFailToLoadRewardedVideo += OnFailedToLoadVideo;
     }
 
-    // The events are static: a button left from an earlier game would pay each video again.
+    // Subscribed only while enabled: the events are static, so a button left from an earlier game
+    // would pay each video again.
     void OnDisable()
     {
         Chartboost.didCompleteRewardedVideo -= OnVideoWatched;
