@@ -27,7 +27,7 @@ public class ButtonEffect : MonoBehaviour {
 		Color spriteColor = ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color;
 		spriteColor.a = 1;
 		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).color = spriteColor;
-		((AudioSource)ButtonClick.GetComponent<AudioSource>()).Play();
+		ButtonClick.GetComponent<AudioSource>().Play();
 	}
 	
 	public virtual void  Main (){

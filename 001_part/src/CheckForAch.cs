@@ -15,7 +15,7 @@ public class CheckForAch : MonoBehaviour {
 	/// </summary>
 	public virtual void  Start (){
 		// Objects without a stored key keep whatever status text the scene already gives them.
-		if (!PlayerPrefs.HasKey(RuntimeServices.op_Addition("Ach_", ((Object)transform).name) as String))
+		if (!PlayerPrefs.HasKey(RuntimeServices.op_Addition("Ach_", transform.name)))
 			return;
 		((Text)transform.Find("Ach/Status").GetComponent(typeof(Text))).text = "Achieved";
 		((Text)transform.Find("Ach/Status").GetComponent(typeof(Text))).color = new Vector4(0.04f,0.33f,0.16f,1);

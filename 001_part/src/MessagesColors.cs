@@ -34,7 +34,7 @@ public class MessagesColors : MonoBehaviour {
 	public virtual void SetRed ()
 	{
 		SetVisible();
-		((Text)((Text)this.GetComponent(typeof(Text)))).color = new Vector4(1, 0.28f, 0.28f, 1);
+		((Text)this.GetComponent(typeof(Text))).color = new Vector4(1, 0.28f, 0.28f, 1);
 		((Shadow)this.GetComponent(typeof(Shadow))).effectColor = new Vector4(0.41f, 0.02f, 0.02f, 1);
 		((Text)this.GetComponent(typeof(Text))).text = "SMASH";
 		((Text)Subtitle.GetComponent(typeof(Text))).text = "SWYPE TO BREAK STONES!";
@@ -47,7 +47,7 @@ public class MessagesColors : MonoBehaviour {
 	public virtual void SetGold (object name, object desc)
 	{
 		SetVisible();
-		((Text)((Text)this.GetComponent(typeof(Text)))).color = new Vector4(1, 0.85f, 0.03f, 1);
+		((Text)this.GetComponent(typeof(Text))).color = new Vector4(1, 0.85f, 0.03f, 1);
 		((Shadow)this.GetComponent(typeof(Shadow))).effectColor = new Vector4(0.31f, 0.18f, 0.02f, 1);
 		Text titleText = (Text)this.GetComponent(typeof(Text));
 		object titleValue = name;
@@ -63,7 +63,7 @@ public class MessagesColors : MonoBehaviour {
 	public virtual void SetHog ()
 	{
 		SetVisible();
-		((Text)((Text)this.GetComponent(typeof(Text)))).color = new Vector4(1, 0.85f, 0.03f, 1);
+		((Text)this.GetComponent(typeof(Text))).color = new Vector4(1, 0.85f, 0.03f, 1);
 		((Shadow)this.GetComponent(typeof(Shadow))).effectColor = new Vector4(0.31f, 0.18f, 0.02f, 1);
 		((Text)this.GetComponent(typeof(Text))).text = "HAND OF GOD";
 		((Text)Subtitle.GetComponent(typeof(Text))).text = "TIME IS STOPPED AND TRACK IS CLEAN!";
@@ -72,7 +72,7 @@ public class MessagesColors : MonoBehaviour {
 	public virtual void SetBlue ()
 	{
 		SetVisible();
-		((Text)((Text)this.GetComponent(typeof(Text)))).color = new Vector4(0.87f, 0.97f, 1, 1);
+		((Text)this.GetComponent(typeof(Text))).color = new Vector4(0.87f, 0.97f, 1, 1);
 		((Shadow)this.GetComponent(typeof(Shadow))).effectColor = new Vector4(0, 0.35f, 0.64f, 1);
 		((Text)this.GetComponent(typeof(Text))).text = "FREEZE";
 		((Text)Subtitle.GetComponent(typeof(Text))).text = "TIME IS STOPPED!";
@@ -81,7 +81,7 @@ public class MessagesColors : MonoBehaviour {
 	public virtual void SetOrange ()
 	{
 		SetVisible();
-		((Text)((Text)this.GetComponent(typeof(Text)))).color = new Vector4(0.98f, 0.47f, 0.15f, 1);
+		((Text)this.GetComponent(typeof(Text))).color = new Vector4(0.98f, 0.47f, 0.15f, 1);
 		((Shadow)this.GetComponent(typeof(Shadow))).effectColor = new Vector4(0.47f, 0.19f, 0.01f, 1);
 		((Text)this.GetComponent(typeof(Text))).text = "SHIELD";
 		((Text)Subtitle.GetComponent(typeof(Text))).text = "YOU ARE PROTECTED!";
@@ -92,13 +92,13 @@ public class MessagesColors : MonoBehaviour {
 		MessageSound.GetComponent<AudioSource>().Play();
 		// Calling any Set method again restarts the 5-second timer.
 		TimeBegin = Time.time;
-		((Text)((Text)this.GetComponent(typeof(Text)))).enabled = true;
+		((Text)this.GetComponent(typeof(Text))).enabled = true;
 		((Text)Subtitle.GetComponent(typeof(Text))).enabled = true;
 	}
 
 	public virtual void SetEmpty ()
 	{
-		((Text)((Text)this.GetComponent(typeof(Text)))).enabled = false;
+		((Text)this.GetComponent(typeof(Text))).enabled = false;
 		((Text)Subtitle.GetComponent(typeof(Text))).enabled = false;
 	}
 }

@@ -14,6 +14,6 @@ public class PlayerState : MonoBehaviour {
 	{
 		// The saved character index goes to the Animator, which picks the look.
 		ae = PlayerPrefs.GetInt("PlayerState");
-		((Animator)((Animator)this.GetComponent(typeof(Animator)))).SetInteger("PlayerState", ae);
+		((Animator)this.GetComponent(typeof(Animator))).SetInteger("PlayerState", ae);
 	}
 }

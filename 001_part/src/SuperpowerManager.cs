@@ -101,7 +101,7 @@ public class SuperpowerManager : MonoBehaviour
         ShieldActive = 0;
         // Durations are whole seconds read from saved settings; a missing key gives 0, which
         // expires the power on the next frame.
-        SuperpowerTime = (Single)PlayerPrefs.GetInt("Smash");
+        SuperpowerTime = PlayerPrefs.GetInt("Smash");
         TimeBegin = Time.time;
         ((SpriteRenderer)SuperpowerBar.GetComponent(typeof(SpriteRenderer))).color = new Vector4(0.79f, 0.04f, 0.04f, 1);
         // The hog title takes priority; the power's color is not shown while a hog is active.
@@ -118,7 +118,7 @@ public class SuperpowerManager : MonoBehaviour
         SmashActive = 0;
         FreezeActive = 1;
         ShieldActive = 0;
-        SuperpowerTime = (Single)PlayerPrefs.GetInt("Freeze");
+        SuperpowerTime = PlayerPrefs.GetInt("Freeze");
         TimeBegin = Time.time;
         ((SpriteRenderer)SuperpowerBar.GetComponent(typeof(SpriteRenderer))).color = new Vector4(0.1f, 0.7f, 0.95f, 1);
         if (HogActive == 0)
@@ -134,7 +134,7 @@ public class SuperpowerManager : MonoBehaviour
         SmashActive = 0;
         FreezeActive = 0;
         ShieldActive = 1;
-        SuperpowerTime = (Single)PlayerPrefs.GetInt("Shield");
+        SuperpowerTime = PlayerPrefs.GetInt("Shield");
         TimeBegin = Time.time;
         ((SpriteRenderer)SuperpowerBar.GetComponent(typeof(SpriteRenderer))).color = new Vector4(1, 0.3f, 0, 1);
         if (HogActive == 0)
@@ -149,7 +149,7 @@ public class SuperpowerManager : MonoBehaviour
     {
         // The hog has its own timer, separate from the three exclusive powers.
         HogActive = 1;
-        HogTime = (Single)PlayerPrefs.GetInt("Hog");
+        HogTime = PlayerPrefs.GetInt("Hog");
         HogBegin = Time.time;
         ((MessagesColors)Title.GetComponent(typeof(MessagesColors))).SetHog();
         UpdateAchHog();
