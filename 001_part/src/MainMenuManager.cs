@@ -41,19 +41,15 @@ public class MainMenuManager : MonoBehaviour {
 		// Pins Header to the top-left screen corner every frame, so it follows aspect and
 		// resolution changes.
 		Header.transform.position = ((Camera)this.GetComponent(typeof(Camera))).ScreenToWorldPoint(new Vector3(0, Screen.height, 0));
-		Vector3 _Header_transform_position_T39 = Header.transform.position;
-		float _Header_transform_position_T39_z_19;
-		Vector3 _Header_transform_position_T39_2 = _Header_transform_position_T39;
+		Vector3 headerPosition = Header.transform.position;
 		// Z is reset to 0 after the conversion, which would otherwise take the camera's depth.
-		_Header_transform_position_T39_2.z = _Header_transform_position_T39_z_19 = 0;
-		Header.transform.position = _Header_transform_position_T39_2;
+		headerPosition.z = 0;
+		Header.transform.position = headerPosition;
 		// Top-right corner, moved 0.57 left and 0.63 down so the Options object sits inside the
 		// screen.
 		Options.transform.position = ((Camera)this.GetComponent(typeof(Camera))).ScreenToWorldPoint(new Vector3(Screen.width, Screen.height, 0)) - new Vector3(0.57f, 0.63f, 0);
-		Vector3 _Options_transform_position_T41 = Options.transform.position;
-		float _Options_transform_position_T41_z_22;
-		Vector3 _Options_transform_position_T41_2 = _Options_transform_position_T41;
-		_Options_transform_position_T41_2.z = _Options_transform_position_T41_z_22 = 0;
-		Options.transform.position = _Options_transform_position_T41_2;
+		Vector3 optionsPosition = Options.transform.position;
+		optionsPosition.z = 0;
+		Options.transform.position = optionsPosition;
 	}
 }

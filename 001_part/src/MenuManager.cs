@@ -47,21 +47,15 @@ public class MenuManager : MonoBehaviour {
 	{
 		// Keeps this object near the top of the view; the offset shrinks on wider screens, e.g.
 		// 4.3 / 0.5625 ≈ 7.64 units.
-		float _transform_position_T36 = Camera.main.transform.position.y + 4.3f / Camera.main.aspect;
-		Vector3 _transform_position_T38 = this.transform.position;
-		float _transform_position_T38_y_19;
-		Vector3 _transform_position_T38_2 = _transform_position_T38;
-		_transform_position_T38_2.y = _transform_position_T38_y_19 = _transform_position_T36;
-		this.transform.position = _transform_position_T38_2;
+		Vector3 headerPosition = this.transform.position;
+		headerPosition.y = Camera.main.transform.position.y + 4.3f / Camera.main.aspect;
+		this.transform.position = headerPosition;
 		// Same offset below the camera centre plus 0.45, so Timer sits just above the bottom edge.
-		float _transform_position_T44 = Camera.main.transform.position.y - 4.3f / Camera.main.aspect + 0.45f;
-		Vector3 _Timer_transform_position_T46 = Timer.transform.position;
-		float _Timer_transform_position_T46_y_28;
-		Vector3 _Timer_transform_position_T46_2 = _Timer_transform_position_T46;
-		_Timer_transform_position_T46_2.y = _Timer_transform_position_T46_y_28 = _transform_position_T44;
-		Timer.transform.position = _Timer_transform_position_T46_2;
-		// Two meters per world unit, negated because descent lowers y: y = -10.3 gives 20.6,
-		// rounded to 21, then -(-21)... here y*2 = -20.6 rounds to -21 and becomes 21 m.
+		Vector3 timerPosition = Timer.transform.position;
+		timerPosition.y = Camera.main.transform.position.y - 4.3f / Camera.main.aspect + 0.45f;
+		Timer.transform.position = timerPosition;
+		// Two meters per world unit, negated because descent lowers y: y = -10.3 gives -20.6,
+		// which rounds to -21 and becomes 21 m.
 		CurrentMeters = GameObject.Find("Player").transform.position.y * 2;
 		CurrentMeters = -1 * Mathf.Round(CurrentMeters);
 		// MaxMeters only grows, so climbing back up never lowers the shown distance.
@@ -90,25 +84,16 @@ public class MenuManager : MonoBehaviour {
 		Time.timeScale = 0;
 		// x = 25 is the off-screen spot Header is parked at; Update tests this value to know the
 		// game is paused.
-		int trans = 25;
-		Vector3 _Header_transform_position_T24 = Header.transform.position;
-		float _Header_transform_position_T24_x_25;
-		Vector3 _Header_transform_position_T24_2 = _Header_transform_position_T24;
-		_Header_transform_position_T24_2.x = _Header_transform_position_T24_x_25 = trans;
-		Header.transform.position = _Header_transform_position_T24_2;
+		Vector3 headerPosition = Header.transform.position;
+		headerPosition.x = 25;
+		Header.transform.position = headerPosition;
 		// Pause is moved onto the camera centre so the menu fills the current view.
-		float trans2 = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.x;
-		Vector3 _Pause_transform_position_T28 = Pause.transform.position;
-		float _Pause_transform_position_T28_x_29;
-		Vector3 _Pause_transform_position_T28_2 = _Pause_transform_position_T28;
-		_Pause_transform_position_T28_2.x = _Pause_transform_position_T28_x_29 = trans2;
-		Pause.transform.position = _Pause_transform_position_T28_2;
-		float trans3 = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.y;
-		Vector3 _Pause_transform_position_T33 = Pause.transform.position;
-		float _Pause_transform_position_T33_y_34;
-		Vector3 _Pause_transform_position_T33_2 = _Pause_transform_position_T33;
-		_Pause_transform_position_T33_2.y = _Pause_transform_position_T33_y_34 = trans3;
-		Pause.transform.position = _Pause_transform_position_T33_2;
+		Vector3 pausePosition = Pause.transform.position;
+		pausePosition.x = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.x;
+		Pause.transform.position = pausePosition;
+		pausePosition = Pause.transform.position;
+		pausePosition.y = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.y;
+		Pause.transform.position = pausePosition;
 		// The banner shows only while paused; HidePauseMenu hides it again.
 		GameObject.Find("Ads").GetComponent("GoogleMobileAdsScript").SendMessage("ShowBanner");
 	}
@@ -119,25 +104,16 @@ public class MenuManager : MonoBehaviour {
 		GameMusic.GetComponent<AudioSource>().Play();
 		ButtonClick.GetComponent<AudioSource>().Play();
 		Time.timeScale = 1;
-		int trans = 0;
-		Vector3 _Header_transform_position_T24 = Header.transform.position;
-		float _Header_transform_position_T24_x_25;
-		Vector3 _Header_transform_position_T24_2 = _Header_transform_position_T24;
-		_Header_transform_position_T24_2.x = _Header_transform_position_T24_x_25 = trans;
-		Header.transform.position = _Header_transform_position_T24_2;
+		Vector3 headerPosition = Header.transform.position;
+		headerPosition.x = 0;
+		Header.transform.position = headerPosition;
 		// Pause is parked at (40, -10), out of view, until shown again.
-		int trans2 = 40;
-		Vector3 _Pause_transform_position_T28 = Pause.transform.position;
-		float _Pause_transform_position_T28_x_29;
-		Vector3 _Pause_transform_position_T28_2 = _Pause_transform_position_T28;
-		_Pause_transform_position_T28_2.x = _Pause_transform_position_T28_x_29 = trans2;
-		Pause.transform.position = _Pause_transform_position_T28_2;
-		int trans3 = -10;
-		Vector3 _Pause_transform_position_T35 = Pause.transform.position;
-		float _Pause_transform_position_T35_y_36;
-		Vector3 _Pause_transform_position_T35_2 = _Pause_transform_position_T35;
-		_Pause_transform_position_T35_2.y = _Pause_transform_position_T35_y_36 = trans3;
-		Pause.transform.position = _Pause_transform_position_T35_2;
+		Vector3 pausePosition = Pause.transform.position;
+		pausePosition.x = 40;
+		Pause.transform.position = pausePosition;
+		pausePosition = Pause.transform.position;
+		pausePosition.y = -10;
+		Pause.transform.position = pausePosition;
 		GameObject.Find("Ads").GetComponent("GoogleMobileAdsScript").SendMessage("HideBanner");
 		GameObject.Find("Everyplay").GetComponent("RecordingRemote").SendMessage("ResumeRecording");
 	}

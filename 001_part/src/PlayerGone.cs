@@ -101,25 +101,16 @@ public class PlayerGone : MonoBehaviour {
 		// Recording stops only when the popup is not yet on the camera, so repeat calls do not
 		// stop it twice.
 		if(PopupMenu.transform.position.x != Camera.main.transform.position.x) GameObject.Find("Everyplay").GetComponent("RecordingRemote").SendMessage("StopRecording");
-		float trans = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.x;
-		Vector3 _PopupMenu_transform_position_T26 = PopupMenu.transform.position;
-		float _PopupMenu_transform_position_T26_x_27;
-		Vector3 _PopupMenu_transform_position_T26_2 = _PopupMenu_transform_position_T26;
-		_PopupMenu_transform_position_T26_2.x = _PopupMenu_transform_position_T26_x_27 = trans;
-		PopupMenu.transform.position = _PopupMenu_transform_position_T26_2;
-		float trans2 = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.y;
-		Vector3 _PopupMenu_transform_position_T33 = PopupMenu.transform.position;
-		float _PopupMenu_transform_position_T33_y_34;
-		Vector3 _PopupMenu_transform_position_T33_2 = _PopupMenu_transform_position_T33;
-		_PopupMenu_transform_position_T33_2.y = _PopupMenu_transform_position_T33_y_34 = trans2;
-		PopupMenu.transform.position = _PopupMenu_transform_position_T33_2;
+		Vector3 popupPosition = PopupMenu.transform.position;
+		popupPosition.x = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.x;
+		PopupMenu.transform.position = popupPosition;
+		popupPosition = PopupMenu.transform.position;
+		popupPosition.y = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.y;
+		PopupMenu.transform.position = popupPosition;
 		// Header goes to the off-screen x = 25 while the popup is shown.
-		int trans3 = 25;
-		Vector3 _Header_transform_position_T44 = Header.transform.position;
-		float _Header_transform_position_T44_x_45;
-		Vector3 _Header_transform_position_T44_2 = _Header_transform_position_T44;
-		_Header_transform_position_T44_2.x = _Header_transform_position_T44_x_45 = trans3;
-		Header.transform.position = _Header_transform_position_T44_2;
+		Vector3 headerPosition = Header.transform.position;
+		headerPosition.x = 25;
+		Header.transform.position = headerPosition;
 	}
 
 	public virtual void UpdateMetersRecord ()
