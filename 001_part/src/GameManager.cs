@@ -55,19 +55,14 @@ public class GameManager : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		var orthoSize = default(float);
 		// Half-width stays 4.3 units at any aspect; the clamp below is scaled the same way.
-		orthoSize = 4.3f / UnityEngine.Camera.main.aspect;
-		UnityEngine.Camera.main.orthographicSize = orthoSize;
+		UnityEngine.Camera.main.orthographicSize = 4.3f / UnityEngine.Camera.main.aspect;
 		// Camera may not rise above this object minus 5.1/aspect; e.g. aspect 0.5 keeps it 10.2
 		// below.
 		if (UnityEngine.Camera.main.transform.position.y > transform.position.y - 5.1f / UnityEngine.Camera.main.aspect)
 		{
-			var cameraPosition = default(UnityEngine.Vector3);
-			var limitY = default(float);
-			limitY = transform.position.y - 5.1f / UnityEngine.Camera.main.aspect;
-			cameraPosition = UnityEngine.Camera.main.transform.position;
-			cameraPosition.y = limitY;
+			var cameraPosition = UnityEngine.Camera.main.transform.position;
+			cameraPosition.y = transform.position.y - 5.1f / UnityEngine.Camera.main.aspect;
 			UnityEngine.Camera.main.transform.position = cameraPosition;
 		}
 	}
@@ -83,11 +78,8 @@ public class GameManager : UnityEngine.MonoBehaviour
 		LastNumPuzzle = RandNumPuzzle;
 		UnityEngine.Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("FOR ", PuzzleCounter), " GOT "), RandNumPuzzle));
 		puzzleInstance = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(Puzzles[RandNumPuzzle], EndTag.transform.position, EndTag.transform.rotation));
-		var endPosition = default(UnityEngine.Vector3);
-		var newY = default(float);
-		newY = EndTag.transform.position.y - 20;
-		endPosition = EndTag.transform.position;
-		endPosition.y = newY;
+		var endPosition = EndTag.transform.position;
+		endPosition.y = EndTag.transform.position.y - 20;
 		// Moves the end marker down 20 units so the next section attaches below this one.
 		EndTag.transform.position = endPosition;
 		PuzzleCounter++;

@@ -12,13 +12,9 @@ public class Left_align : UnityEngine.MonoBehaviour
 	{
 		// Pins this object to the top-left screen corner in world space every frame.
 		transform.position = refCamera.ScreenToWorldPoint(new UnityEngine.Vector3(0, UnityEngine.Screen.height, 0));
-		var depth = 0;
-		var position = default(UnityEngine.Vector3);
-		var newZ = default(float);
-		newZ = depth;
-		position = transform.position;
+		var position = transform.position;
 		// Forces z to 0 so the object sits on the sprite plane, whatever the camera depth.
-		position.z = newZ;
+		position.z = 0;
 		transform.position = position;
 	}
 	public virtual void Main()

@@ -15,13 +15,9 @@ public class LuckyTicket : UnityEngine.MonoBehaviour
 		// Needs at least 500 saved coins; otherwise only the popup appears.
 		if (CurrentCoins >= 500)
 		{
-			var boxOffset = default(int);
-			var boxPosition = default(UnityEngine.Vector3);
-			var newX = default(float);
+			var boxPosition = UnityEngine.GameObject.Find("SubBox_2").transform.localPosition;
 			// Shifts the result box to local x = 20 so it is visible.
-			newX = boxOffset = 20;
-			boxPosition = UnityEngine.GameObject.Find("SubBox_2").transform.localPosition;
-			boxPosition.x = newX;
+			boxPosition.x = 20;
 			UnityEngine.GameObject.Find("SubBox_2").transform.localPosition = boxPosition;
 			GetLuckyNumber();
 			if (LuckyNumber == 1000000)

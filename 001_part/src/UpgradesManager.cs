@@ -90,25 +90,22 @@ public class UpgradesManager : MonoBehaviour
 	/// </summary>
 	public virtual void SetUpgrades () {
 		if (FreezeTime == 4) {
-			var difference = 0.58f;
 			var scale = FreezeBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 0.58f;
 			FreezeBar.transform.localScale = scale;
 		    ((Text)Freeze_price.GetComponent (typeof(Text))).text = Freeze_first.ToString();
             Freeze_current = Freeze_first;
         }
 		if (FreezeTime == 6) {
-			var difference = 1.16f;
 			var scale = FreezeBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 1.16f;
 			FreezeBar.transform.localScale = scale;
 		    ((Text)Freeze_price.GetComponent (typeof(Text))).text = Freeze_second.ToString();
             Freeze_current = Freeze_second;
         }
 		if (FreezeTime == 8) {
-			var difference = 1.74f;
 			var scale = FreezeBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 1.74f;
 			FreezeBar.transform.localScale = scale;
 		    ((Text)Freeze_price.GetComponent (typeof(Text))).text = Freeze_third.ToString();
             Freeze_current = Freeze_third;
@@ -116,105 +113,92 @@ public class UpgradesManager : MonoBehaviour
 		// At the maximum level the upgrade button is hidden, and *_current keeps the last price it
 		// was given.
 		if (FreezeTime == 10) {
-			var difference = 2.30f;
 			var scale = FreezeBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 2.30f;
 			FreezeBar.transform.localScale = scale;
 			Upgrade_freeze.SetActive(false);		
 		}
 
 		if (ShieldTime == 4) {
-			var difference = 0.58f;
 			var scale = ShieldBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 0.58f;
 			ShieldBar.transform.localScale = scale;		
 		    ((Text)Shield_price.GetComponent (typeof(Text))).text = Shield_first.ToString();
             Shield_current = Shield_first;
         }
 		if (ShieldTime == 6) {
-			var difference = 1.16f;
 			var scale = ShieldBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 1.16f;
 			ShieldBar.transform.localScale = scale;
 		    ((Text)Shield_price.GetComponent (typeof(Text))).text = Shield_second.ToString();
             Shield_current = Shield_second;
         }
 		if (ShieldTime == 8) {
-			var difference = 1.74f;
 			var scale = ShieldBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 1.74f;
 			ShieldBar.transform.localScale = scale;
 		    ((Text)Shield_price.GetComponent (typeof(Text))).text = Shield_third.ToString();
             Shield_current = Shield_third;
         }
 		if (ShieldTime == 10) {
-			var difference = 2.30f;
 			var scale = ShieldBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 2.30f;
 			ShieldBar.transform.localScale = scale;
 			Upgrade_shield.SetActive(false);
 		}
 
 		if (SmashTime == 4) {
-			var difference = 0.58f;
 			var scale = SmashBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 0.58f;
 			SmashBar.transform.localScale = scale;
 		    ((Text)Smash_price.GetComponent (typeof(Text))).text = Smash_first.ToString();
             Smash_current = Smash_first;
         }
 		if (SmashTime == 6) {
-			var difference = 1.16f;
 			var scale = SmashBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 1.16f;
 			SmashBar.transform.localScale = scale;		
 		    ((Text)Smash_price.GetComponent (typeof(Text))).text = Smash_second.ToString();
             Smash_current = Smash_second;
         }
 		if (SmashTime == 8) {
-			var difference = 1.74f;
 			var scale = SmashBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 1.74f;
 			SmashBar.transform.localScale = scale;		
 		    ((Text)Smash_price.GetComponent (typeof(Text))).text = Smash_third.ToString();
             Smash_current = Smash_third;
         }
 		if (SmashTime == 10) {
-			var difference = 2.30f;
 			var scale = SmashBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 2.30f;
 			SmashBar.transform.localScale = scale;
 			Upgrade_smash.SetActive(false);
 		}
 
 		if (HogTime == 4) {
-			var difference = 0.58f;
 			var scale = HogBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 0.58f;
 			HogBar.transform.localScale = scale;
 		    ((Text)Hog_price.GetComponent (typeof(Text))).text = Hog_first.ToString();
             Hog_current = Hog_first;
         }
 		if (HogTime == 6) {
-			var difference = 1.16f;
 			var scale = HogBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 1.16f;
 			HogBar.transform.localScale = scale;
 		    ((Text)Hog_price.GetComponent (typeof(Text))).text = Hog_second.ToString();
             Hog_current = Hog_second;
         }
 		if (HogTime == 8) {
-			var difference = 1.74f;
 			var scale = HogBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 1.74f;
 			HogBar.transform.localScale = scale;		
 		    ((Text)Hog_price.GetComponent (typeof(Text))).text = Hog_third.ToString();
             Hog_current = Hog_third;
         }
 		if (HogTime == 10) {
-			var difference = 2.30f;
 			var scale = HogBar.transform.localScale;
-			scale.x = difference;
+			scale.x = 2.30f;
 			HogBar.transform.localScale = scale;
 			Upgrade_hog.SetActive(false);			
 		}

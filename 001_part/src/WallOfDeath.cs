@@ -27,35 +27,30 @@ public class WallOfDeath : MonoBehaviour
 	// Difference is how far the wall is above the player, in world units.
 	Difference = transform.position.y - Player.transform.position.y;
 	if (Difference < 7) {
-		var alpha = 0;
-		var acolor = ((SpriteRenderer)EscapeBar.GetComponent (typeof(SpriteRenderer))).color;
-        acolor.a = alpha;
-        ((SpriteRenderer)EscapeBar.GetComponent(typeof(SpriteRenderer))).color = acolor;
+		var barColor = ((SpriteRenderer)EscapeBar.GetComponent (typeof(SpriteRenderer))).color;
+        barColor.a = 0;
+        ((SpriteRenderer)EscapeBar.GetComponent(typeof(SpriteRenderer))).color = barColor;
     }
         else if (Difference > 87) {
-		var alpha = 1;
-		var acolor = ((SpriteRenderer)EscapeBar.GetComponent (typeof(SpriteRenderer))).color;
-        acolor.a = alpha;
-        ((SpriteRenderer)EscapeBar.GetComponent(typeof(SpriteRenderer))).color = acolor;
-		var pos = Player.transform.position.y + 87;
-		var wpos = transform.position;
-			wpos.y = pos;
-			transform.position = wpos;
+		var barColor = ((SpriteRenderer)EscapeBar.GetComponent (typeof(SpriteRenderer))).color;
+        barColor.a = 1;
+        ((SpriteRenderer)EscapeBar.GetComponent(typeof(SpriteRenderer))).color = barColor;
+		var wallPosition = transform.position;
+			wallPosition.y = Player.transform.position.y + 87;
+			transform.position = wallPosition;
         }
 		else {
-			var alpha = 1;
-		var acolor = ((SpriteRenderer)EscapeBar.GetComponent (typeof(SpriteRenderer))).color;
-        acolor.a = alpha;
-        ((SpriteRenderer)EscapeBar.GetComponent(typeof(SpriteRenderer))).color = acolor;
+		var barColor = ((SpriteRenderer)EscapeBar.GetComponent (typeof(SpriteRenderer))).color;
+        barColor.a = 1;
+        ((SpriteRenderer)EscapeBar.GetComponent(typeof(SpriteRenderer))).color = barColor;
 		// Maps a gap of 7 to 87 onto a bar x position of -9 to -1. For example, a gap of 47 gives
 		// (47 - 7) / 10 - 9 = -5.
 		Difference -= 7;
 		Difference /= 10;
 		Difference -= 9;
-		var epos = Difference;
-			var epos2 = EscapeBar.transform.localPosition;
-			epos2.x = epos;
-			EscapeBar.transform.localPosition = epos2;
+			var barPosition = EscapeBar.transform.localPosition;
+			barPosition.x = Difference;
+			EscapeBar.transform.localPosition = barPosition;
 		}
 	}
 	
@@ -69,10 +64,9 @@ public class WallOfDeath : MonoBehaviour
 		// chasing from close by.
 		if (Player.transform.position.y < -18) {
 		if (transform.position.y > -5) {
-		var wwpos = -5.5f;
-		var wwwpos = transform.position;
-			wwwpos.y = wwpos;
-			transform.position = wwwpos;
+		var wallPosition = transform.position;
+			wallPosition.y = -5.5f;
+			transform.position = wallPosition;
 		}
 		
 		// The speed is 2 plus Difficulty units per second, so it begins at 2.14 and rises by 0.01
