@@ -117,12 +117,11 @@ public class ControlManager : UnityEngine.MonoBehaviour
 			}
 		}
 	}
-	public virtual void SpawnSmasher(UnityEngine.Vector3 position)
+	public virtual void SpawnSmasher(UnityEngine.Vector3 direction)
 	{
-		var smasher = default(UnityEngine.Rigidbody2D);
-		smasher = ((UnityEngine.Rigidbody2D)UnityEngine.Object.Instantiate(smasherPrefab, Player.transform.position, Player.transform.rotation));
+		var smasher = (UnityEngine.Rigidbody2D)UnityEngine.Object.Instantiate(smasherPrefab, Player.transform.position, Player.transform.rotation);
 		// The direction is a unit vector, so the smasher gets 2800 units of force along it.
-		smasher.AddForce(position * 2800);
+		smasher.AddForce(direction * 2800);
 	}
 	public virtual void Main()
 	{
