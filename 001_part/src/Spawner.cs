@@ -16,7 +16,7 @@ public class Spawner : MonoBehaviour
     public int ShieldOds;
     public int HogOds;
     private int RandomNumber;
-    private GameObject RadnomObject;
+    private GameObject RandomObject;
     public GameObject gold;
     public GameObject freeze;
     public GameObject smash;
@@ -30,28 +30,28 @@ public class Spawner : MonoBehaviour
         RandomNumber = UnityEngine.Random.Range(1, 101);
         if (RandomNumber > 0 && RandomNumber <= GoldOds)
         {
-            RadnomObject = (GameObject)Instantiate(gold, transform.position, transform.rotation);
+            RandomObject = (GameObject)Instantiate(gold, transform.position, transform.rotation);
         }
     
         if (RandomNumber > GoldOds && RandomNumber <= FreezeOds)
         {
-            RadnomObject = (GameObject)Instantiate(freeze, transform.position, transform.rotation);
+            RandomObject = (GameObject)Instantiate(freeze, transform.position, transform.rotation);
         }
     
         if (RandomNumber > FreezeOds && RandomNumber <= SmashOds)
         {
-            RadnomObject = (GameObject)Instantiate(smash, transform.position, transform.rotation);
+            RandomObject = (GameObject)Instantiate(smash, transform.position, transform.rotation);
         }
     
         if (RandomNumber > SmashOds && RandomNumber <= ShieldOds)
         {
-            RadnomObject = (GameObject)Instantiate(shield, transform.position, transform.rotation);
+            RandomObject = (GameObject)Instantiate(shield, transform.position, transform.rotation);
         }
     
         // A roll above HogOds matches no branch and spawns nothing.
         if (RandomNumber > ShieldOds && RandomNumber <= HogOds)
         {
-            RadnomObject = (GameObject)Instantiate(hog, transform.position, transform.rotation);
+            RandomObject = (GameObject)Instantiate(hog, transform.position, transform.rotation);
         }
     
     }
