@@ -1,5 +1,5 @@
 /// <summary>
-/// Shield pickup: consumed on touch by the player or shield, then activates the shield power.
+/// Hand-of-god pickup: consumed on touch by the player or shield, then activates the hand of god.
 /// </summary>
 public class Hog : UnityEngine.MonoBehaviour
 {
