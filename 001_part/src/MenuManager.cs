@@ -90,8 +90,6 @@ public class MenuManager : MonoBehaviour {
 		// Pause is moved onto the camera centre so the menu fills the current view.
 		Vector3 pausePosition = Pause.transform.position;
 		pausePosition.x = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.x;
-		Pause.transform.position = pausePosition;
-		pausePosition = Pause.transform.position;
 		pausePosition.y = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.y;
 		Pause.transform.position = pausePosition;
 		// The banner shows only while paused; HidePauseMenu hides it again.
@@ -110,8 +108,6 @@ public class MenuManager : MonoBehaviour {
 		// Pause is parked at (40, -10), out of view, until shown again.
 		Vector3 pausePosition = Pause.transform.position;
 		pausePosition.x = 40;
-		Pause.transform.position = pausePosition;
-		pausePosition = Pause.transform.position;
 		pausePosition.y = -10;
 		Pause.transform.position = pausePosition;
 		GameObject.Find("Ads").GetComponent("GoogleMobileAdsScript").SendMessage("HideBanner");

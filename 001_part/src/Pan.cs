@@ -23,8 +23,6 @@ public class Pan : MonoBehaviour {
 		// inside the bounds.
 		Vector3 cameraPosition = Camera.main.transform.position;
 		cameraPosition.y = Mathf.Clamp(Camera.main.transform.position.y, Begin.transform.position.y + 3.3f / Camera.main.aspect, End.transform.position.y - 3.3f / Camera.main.aspect);
-		Camera.main.transform.position = cameraPosition;
-		cameraPosition = Camera.main.transform.position;
 		// X is fixed at 0, so panning is vertical only.
 		cameraPosition.x = 0;
 		Camera.main.transform.position = cameraPosition;

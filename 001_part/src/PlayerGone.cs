@@ -103,8 +103,6 @@ public class PlayerGone : MonoBehaviour {
 		if(PopupMenu.transform.position.x != Camera.main.transform.position.x) GameObject.Find("Everyplay").GetComponent("RecordingRemote").SendMessage("StopRecording");
 		Vector3 popupPosition = PopupMenu.transform.position;
 		popupPosition.x = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.x;
-		PopupMenu.transform.position = popupPosition;
-		popupPosition = PopupMenu.transform.position;
 		popupPosition.y = ((Camera)Camera.main.GetComponent(typeof(Camera))).transform.position.y;
 		PopupMenu.transform.position = popupPosition;
 		// Header goes to the off-screen x = 25 while the popup is shown.
